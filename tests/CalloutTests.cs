@@ -22,7 +22,7 @@ namespace cplsyswhatif_
         private Dictionary<string, object> htContextItems = new Dictionary<string, object> { { "ILBOCode", "cplsyswhatif" } };
         private Hashtable htContextTable = new Hashtable { { "ILBOCode", "cplsyswhatif" } };
         private ISessionManager ISManager = new SessionManager();
-        private IMessage IMsg = null;
+        private IMessage IMsg;
         private IScreenObjectLauncher IHandler = null;
         private IDataBroker IDBroker = null;
         private IContext ISMContext;
