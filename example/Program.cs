@@ -5,7 +5,6 @@ using System.Web;
 using System.Web.SessionState;
 using System.Xml;
 using Norvano.VW.RT.State;
-using Norvano.VW.RT.Web.Controls;
 using Norvano.VW.RT.Web.Core;
 using Norvano.VW.RT.Web.UI;
 
