@@ -2009,10 +2009,8 @@ public class cplsyswhatifmain: Norvano.VW.RT.Web.Core.IILBO, Norvano.VW.RT.Web.C
             // This keeps logging from replacing the exception the caller is about to rethrow.
             try
             {
-                ISessionManager ISManager;
-                ISManager = (ISessionManager)HttpContext.Current.Session["SessionManager"];
-                IMessage IMsg;
-                IMsg = ISManager.GetMessageObject();
+                ISessionManager ISManager = (ISessionManager)HttpContext.Current.Session["SessionManager"];
+                IMessage IMsg = ISManager.GetMessageObject();
                 // Arguments go in the order error code, error text, then method description,
                 // followed by an empty string and the constant "5". Keep this order in step with
                 // the AddMessage signature if either changes.
