@@ -2020,7 +2020,7 @@ public class cplsyswhatifmain: Norvano.VW.RT.Web.Core.IILBO, Norvano.VW.RT.Web.C
             { }
         }
 
-        #region IContext
+        #region Asynchronous hooks
         /// <summary>
         /// The asynchronous hooks in this region have no try/catch. Each one returns true and
         /// records nothing.
